@@ -20,26 +20,26 @@ public class ProcessingScript : MonoBehaviour
 
     IEnumerator TextChange()
     {
-        processing.text = ("Processing vote...");
+        processing.text = "Processing vote...";
         yield return new WaitForSeconds(2f);
 
-        processing.text = ("Simulating reality...");
+        processing.text = "Simulating reality...";
         yield return new WaitForSeconds(2f);
 
-        processing.text = ("Wasting taxpayer funds...");
+        processing.text = "Wasting taxpayer funds...";
         yield return new WaitForSeconds(2f);
 
-        processing.text = ("Fuelling hatred...");
+        processing.text = "Fuelling hatred...";
         yield return new WaitForSeconds(2f);
 
-        processing.text = ("Showing meaningless text...");
+        processing.text = "Showing meaningless text...";
         yield return new WaitForSeconds(2f);
 
         // The bar is hidden only after all five messages, 10 seconds in total (five 2-second
         // waits).
         processingBar.SetActive(false);
 
-        processing.text = ("Reality, Ready!");
+        processing.text = "Reality, Ready!";
         // Switching to the done snapshot over 0.1 seconds comes before the sound object is
         // enabled, so the cue plays in the new mix.
         done.TransitionTo(.1f);
